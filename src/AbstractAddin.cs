@@ -42,9 +42,9 @@ namespace IAddin
         /// </summary>
         protected void ClearActivePanes()
         {
-            // Removing inside this loop shifts later panes down one index, so the pane after a
-            // removed one is skipped; any exception is swallowed per pane.
-            for (int i = 0; i < OfficeCache.CustomTaskPanes.Count; i++)
+            // Walks from the last pane down, so removing one does not shift the panes still to be
+            // checked; any exception is swallowed per pane.
+            for (int i = OfficeCache.CustomTaskPanes.Count - 1; i >= 0; i--)
             {
                 try
                 {
@@ -53,11 +53,11 @@ namespace IAddin
                     // the Word and PowerPoint interop types.
                     if (OfficeCache.WordApplication != null && pane.Window == (dynamic)OfficeCache.WordApplication.ActiveWindow)
                     {
-                        OfficeCache.CustomTaskPanes.Remove(OfficeCache.CustomTaskPanes[i]);
+                        OfficeCache.CustomTaskPanes.Remove(pane);
                     }
                     if (OfficeCache.PPTApplication != null && pane.Window == (dynamic)OfficeCache.PPTApplication.ActiveWindow)
                     {
-                        OfficeCache.CustomTaskPanes.Remove(OfficeCache.CustomTaskPanes[i]);
+                        OfficeCache.CustomTaskPanes.Remove(pane);
                     }
                 }
                 catch
