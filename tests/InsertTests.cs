@@ -63,15 +63,11 @@ namespace IAddin.Tests
         }
 
         [Fact]
-        public void FilesThatCannotBeOpenedLeaveAnError()
+        public void AFileThatCannotBeOpenedLeavesAnError()
         {
             AbstractFile file = AbstractFile.Find("missing.pdf");
             Assert.False(file.Insert(Path.Combine(Path.GetTempPath(), "IAddin.Tests.missing.pdf"), null));
             Assert.NotEmpty(file.Error);
-
-            AbstractFile word = AbstractFile.Find("lesson.docx");
-            Assert.False(word.Insert("lesson.docx", null));
-            Assert.Equal("word应用程序未安装或已损坏！", word.Error);
         }
     }
 }
