@@ -89,8 +89,9 @@ namespace IAddin
             catch (Exception ex)
             {
                 // Failures are only logged, so the caller gets no signal that the pane did not
-                // appear.
+                // appear; the loading dialog is closed all the same.
                 Logger.ErrorWriteLog(ex.ToString());
+                ctrl.CloseProgress();
 
             }
         }

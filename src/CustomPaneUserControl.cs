@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using WDY.Utils.from;
 using WDY.Utils;
@@ -9,11 +10,12 @@ namespace IAddin
     public class CustomPaneUserControl : System.Windows.Forms.UserControl
     {
         /// <summary>
-        /// Static, so every pane control shares one progress dialog and handle; a newer constructor
-        /// overwrites the previous one's.
+        /// Each pane control has its own progress dialog and handle; _progressShown is set once
+        /// the dialog is up and can take the close message.
         /// </summary>
-        private static ProgressPageLoad _progressPageLoad = null;
-        private static IntPtr _progressHandle = IntPtr.Zero;
+        private ProgressPageLoad _progressPageLoad = null;
+        private IntPtr _progressHandle = IntPtr.Zero;
+        private readonly ManualResetEvent _progressShown = new ManualResetEvent(false);
         private static TrafficMsg.COPYDATASTRUCT _pData;
 
         System.Windows.Forms.TableLayoutPanel _topPanel;
@@ -26,9 +28,10 @@ namespace IAddin
             _pData.lpData = "";
 
             // If constructed off the UI thread, no progress dialog is shown and CloseProgress
-            // sends to whatever handle is stored.
+            // sends to no window.
             if (InvokeRequired)
             {
+                _progressShown.Set();
                 return;
             }
 
@@ -37,6 +40,7 @@ namespace IAddin
                 //加载进度
                 _progressPageLoad = new ProgressPageLoad();
                 _progressHandle = _progressPageLoad.Handle;
+                _progressPageLoad.Shown += (sender, e) => _progressShown.Set();
                 // ShowDialog blocks, so it runs through an asynchronous delegate call rather than
                 // on the constructing thread.
                 _progressPageLoad.ShowDialog();
@@ -50,8 +54,9 @@ namespace IAddin
         /// </summary>
         public void CloseProgress()
         {
-            // Message 500 asks the progress window to close; if the dialog has not created its
-            // handle yet, the handle is still IntPtr.Zero or a stale one.
+            // Message 500 asks the progress window to close; it is sent once the dialog is shown,
+            // so that it ends the dialog's modal loop rather than coming before it.
+            _progressShown.WaitOne();
             TrafficMsg.SendMessage(_progressHandle, 500, 0, ref _pData);
         }
 

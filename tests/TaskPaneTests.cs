@@ -76,5 +76,17 @@ namespace IAddin.Tests
             Assert.False(loading());
             shown.Visible = false;
         }
+
+        [Fact]
+        public void ALoadingDialogClosedAtOnceStillCloses()
+        {
+            CustomPaneUserControl pane = new CustomPaneUserControl();
+            pane.CloseProgress();
+            // Gives a dialog that missed the close message time to come up.
+            Thread.Sleep(500);
+
+            waitUntil(() => !loading());
+            Assert.False(loading());
+        }
     }
 }

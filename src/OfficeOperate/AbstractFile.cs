@@ -108,13 +108,13 @@ namespace IAddin.OfficeOperate
 
         /// <summary>
         /// Adds the file as a media object on the selected slide, at its own size unless property
-        /// gives both sides.
+        /// gives both sides; false when there is no slide to insert into.
         /// </summary>
-        protected void insertToPpt(string fileName, MediaProperty property)
+        protected bool insertToPpt(string fileName, MediaProperty property)
         {
             if (!this.clear_msoShapeNotPrimitive())
             {
-                return;
+                return false;
             }
             Shapes shapes = OfficeCache.PPTApplication.ActivePresentation.Windows[1].Selection.SlideRange.Shapes;
             if (property == null || property.Width == 0 || property.Height == 0)
@@ -125,6 +125,7 @@ namespace IAddin.OfficeOperate
             {
                 shapes.AddMediaObject(fileName, 0, 0, property.Width, property.Height);
             }
+            return true;
         }
 
         /// <summary>

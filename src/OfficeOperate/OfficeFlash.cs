@@ -53,26 +53,27 @@ namespace IAddin.OfficeOperate
             if (type2==APPType.word)
             {
                 insertToWord(progid, fileName,property);
+                return true;
             }
-            if (type2==APPType.ppt)
+            if (type2==APPType.ppt && insertToPpt(progid,fileName,property))
             {
-                insertToPpt(progid,fileName,property);
+                return true;
             }
 
-            return true;
+            this.Error = "没有可插入的文档或幻灯片！";
+            return false;
         }
 
         /// <summary>
-        /// 插入到powerpoint
+        /// 插入到powerpoint；没有可插入的幻灯片时返回false
         /// </summary>
         /// <param name="progid"></param>
         /// <param name="fileName"></param>
-        private void insertToPpt(string progid, string fileName,MediaProperty property)
+        private bool insertToPpt(string progid, string fileName,MediaProperty property)
         {
-            // If this step fails nothing is inserted, yet Insert still returns true.
             if (!clear_msoShapeNotPrimitive())
             {
-                return;
+                return false;
             }
             // Width and height -1 let PowerPoint use the control's default size; setSize then
             // applies the requested one.
@@ -97,6 +98,7 @@ namespace IAddin.OfficeOperate
             {
                 Logger.ErrorWriteLog(string.Format("插入flash文件后进行刷新操作出错：{0}",ex));
             }
+            return true;
         }
 
         /// <summary>

@@ -21,9 +21,11 @@ namespace IAddin.OfficeOperate
             // size.
             if (property == null || property.Width.Equals(0) || property.Height.Equals(0))
             {
-                Image image = Image.FromFile(fileName);
-                width = image.Width;
-                height = image.Height;
+                using (Image image = Image.FromFile(fileName))
+                {
+                    width = image.Width;
+                    height = image.Height;
+                }
             }
             else
             {
@@ -35,24 +37,26 @@ namespace IAddin.OfficeOperate
             if (type == APPType.word)
             {
                 insertToWord(fileName,width,height);
+                return true;
             }
-            if (type == APPType.ppt)
+            if (type == APPType.ppt && insertToPPT(fileName, width, height))
             {
-                insertToPPT(fileName, width, height);
+                return true;
             }
 
-            return true;
+            this.Error = "没有可插入的文档或幻灯片！";
+            return false;
         }
 
         /// <summary>
-        /// 将对象插入到ppt
+        /// 将对象插入到ppt；没有可插入的幻灯片时返回false
         /// </summary>
         /// <param name="filename"></param>
-        private void insertToPPT(string filename,int width,int height)
+        private bool insertToPPT(string filename,int width,int height)
         {
             if (!clear_msoShapeNotPrimitive())
             {
-                return;
+                return false;
             }
 
             // The picture is embedded rather than linked and placed at the slide's top-left
@@ -60,6 +64,7 @@ namespace IAddin.OfficeOperate
             OfficeCache.PPTApplication.ActivePresentation.Windows[1].Selection.SlideRange.Shapes.AddPicture(filename, MsoTriState.msoFalse, MsoTriState.msoTrue,
                 0,
                 0, width, height).AlternativeText = "wd";
+            return true;
         }
 
         /// <summary>

@@ -33,12 +33,14 @@ namespace IAddin.OfficeOperate
             if (type2 == APPType.word)
             {
                 insertToWord(progid, fileName, property);
+                return true;
             }
-            if (type2 == APPType.ppt)
+            if (type2 == APPType.ppt && insertToPpt(fileName,property))
             {
-                insertToPpt(fileName,property);
+                return true;
             }
-            return true;
+            this.Error = "没有可插入的文档或幻灯片！";
+            return false;
         }
 
         /// <summary>
