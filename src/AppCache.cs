@@ -4,8 +4,6 @@ namespace IAddin
 {
     public class AppCache
     {
-        private static string _questionTempDirPath = "";
-
         /// <summary>
         /// 题库formData缓存路径
         /// </summary>

@@ -19,15 +19,6 @@ namespace IAddin.OfficeOperate
 
         #endregion
 
-        #region 字段
-
-        /// <summary>
-        /// 执行插入时的回调函数
-        /// </summary>
-        private static Action insertCallback;
-
-        #endregion
-
         #region 继承函数
         /// <summary>
         /// 插入flash
