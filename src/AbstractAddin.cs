@@ -49,13 +49,11 @@ namespace IAddin
                 try
                 {
                     var pane = OfficeCache.CustomTaskPanes[i];
-                    // The dynamic cast lets the COM window compare with the pane's window across
-                    // the Word and PowerPoint interop types.
-                    if (OfficeCache.WordApplication != null && pane.Window == (dynamic)OfficeCache.WordApplication.ActiveWindow)
+                    if (OfficeCache.WordApplication != null && pane.Window == OfficeCache.WordApplication.ActiveWindow)
                     {
                         OfficeCache.CustomTaskPanes.Remove(pane);
                     }
-                    if (OfficeCache.PPTApplication != null && pane.Window == (dynamic)OfficeCache.PPTApplication.ActiveWindow)
+                    if (OfficeCache.PPTApplication != null && pane.Window == OfficeCache.PPTApplication.ActiveWindow)
                     {
                         OfficeCache.CustomTaskPanes.Remove(pane);
                     }

@@ -26,8 +26,7 @@ namespace IAddin
         {
             // Only a missing key gives the default; a key present with an empty value is returned
             // as empty.
-            var value = ConfigurationManager.AppSettings[keyName] == null ? defaultValue : ConfigurationManager.AppSettings[keyName];
-            return value;
+            return ConfigurationManager.AppSettings[keyName] == null ? defaultValue : ConfigurationManager.AppSettings[keyName];
         }
     }
 }

@@ -48,7 +48,7 @@ namespace IAddin.OfficeOperate
         {
             // Converts a COM picture back to a System.Drawing.Image with the inverse AxHost
             // helper.
-            return (System.Drawing.Image)GetPictureFromIPicture(picture as object);
+            return GetPictureFromIPicture(picture);
         }
     }
 }

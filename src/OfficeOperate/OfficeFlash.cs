@@ -29,7 +29,7 @@ namespace IAddin.OfficeOperate
         {
             string progid = string.Empty;
             Guid guid = new Guid(flashclsid);
-            Type type = Type.GetTypeFromCLSID(guid, true);
+            Type.GetTypeFromCLSID(guid, true);
             ProgIDFromCLSID(ref guid, out progid);
 
             APPType type2 = getAppDiscribe();

@@ -19,7 +19,7 @@ namespace IAddin.OfficeOperate
         {
             string progid=string.Empty;
             Guid guid=new Guid(videoclsid);
-            Type type=Type.GetTypeFromCLSID(guid,true);
+            Type.GetTypeFromCLSID(guid,true);
             ProgIDFromCLSID(ref guid, out progid);
 
             APPType type2 = getAppDiscribe();
