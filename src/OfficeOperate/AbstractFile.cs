@@ -79,7 +79,7 @@ namespace IAddin.OfficeOperate
         /// Checks that the active PowerPoint window has a selected slide to take a new shape; false
         /// when there is none, so the caller inserts nothing.
         /// </summary>
-        protected bool clear_msoShapeNotPrimitive()
+        protected bool hasSelectedSlide()
         {
             try
             {
@@ -112,7 +112,7 @@ namespace IAddin.OfficeOperate
         /// </summary>
         protected bool insertToPpt(string fileName, MediaProperty property)
         {
-            if (!this.clear_msoShapeNotPrimitive())
+            if (!this.hasSelectedSlide())
             {
                 return false;
             }

@@ -32,21 +32,21 @@ namespace IAddin.OfficeOperate
             Type.GetTypeFromCLSID(guid, true);
             ProgIDFromCLSID(ref guid, out progid);
 
-            APPType type2 = getAppDiscribe();
+            APPType appType = getAppDiscribe();
 
             // An empty ProgID is treated as the control not being installed; the error names the
             // host and the CLSID.
             if (String.IsNullOrEmpty(progid))
             {
-                this.Error = string.Format("{0}中未安装此插件，不支持该文件的插入，插件ID为：{1}", type2.ToString(), flashclsid);
+                this.Error = string.Format("{0}中未安装此插件，不支持该文件的插入，插件ID为：{1}", appType.ToString(), flashclsid);
                 return false;
             }
-            if (type2==APPType.word)
+            if (appType==APPType.word)
             {
                 insertToWord(progid, fileName,property);
                 return true;
             }
-            if (type2==APPType.ppt && insertToPpt(progid,fileName,property))
+            if (appType==APPType.ppt && insertToPpt(progid,fileName,property))
             {
                 return true;
             }
@@ -62,7 +62,7 @@ namespace IAddin.OfficeOperate
         /// <param name="fileName"></param>
         private bool insertToPpt(string progid, string fileName,MediaProperty property)
         {
-            if (!clear_msoShapeNotPrimitive())
+            if (!hasSelectedSlide())
             {
                 return false;
             }

@@ -54,7 +54,7 @@ namespace IAddin.OfficeOperate
         /// <param name="filename"></param>
         private bool insertToPPT(string filename,int width,int height)
         {
-            if (!clear_msoShapeNotPrimitive())
+            if (!hasSelectedSlide())
             {
                 return false;
             }

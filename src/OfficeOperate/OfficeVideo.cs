@@ -22,20 +22,20 @@ namespace IAddin.OfficeOperate
             Type.GetTypeFromCLSID(guid,true);
             ProgIDFromCLSID(ref guid, out progid);
 
-            APPType type2 = getAppDiscribe();
+            APPType appType = getAppDiscribe();
 
             if (String.IsNullOrEmpty(progid))
             {
-                this.Error = string.Format("{0}中未安装此插件，不支持该文件的插入，插件ID为：{1}", type2.ToString(), videoclsid);
+                this.Error = string.Format("{0}中未安装此插件，不支持该文件的插入，插件ID为：{1}", appType.ToString(), videoclsid);
                 return false;
             }
 
-            if (type2 == APPType.word)
+            if (appType == APPType.word)
             {
                 insertToWord(progid, fileName, property);
                 return true;
             }
-            if (type2 == APPType.ppt && insertToPpt(fileName,property))
+            if (appType == APPType.ppt && insertToPpt(fileName,property))
             {
                 return true;
             }
